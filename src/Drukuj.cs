@@ -391,6 +391,7 @@ namespace PDF_Cutter
             catch (Exception ex)
             {
                 MessageBox.ShowError(ex);
+                ADMIN.Log.AddException(ex);
             }
 
             // The label is hidden whether printing succeeded or failed.
@@ -563,6 +564,7 @@ namespace PDF_Cutter
 
         private void findPaper(string paper)
         {
+            paper = paper.ToUpper();
             if (comboBoxPaperList.Items.Count > 0)
             {
                 for (int i = 0; i < comboBoxPaperList.Items.Count; i++)
