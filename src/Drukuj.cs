@@ -99,8 +99,11 @@ namespace PDF_Cutter
                 PrinterList[i] = PrinterSettings.InstalledPrinters[i];
                 comboBoxPrinterList.Items.Add(PrinterList[i]);
             }
-            comboBoxPrinterList.SelectedIndex = 0;
-            printDocument1.PrinterSettings.PrinterName = PrinterList[0];
+            if (comboBoxPrinterList.Items.Count > 0)
+            {
+                comboBoxPrinterList.SelectedIndex = 0;
+                printDocument1.PrinterSettings.PrinterName = comboBoxPrinterList.SelectedItem.ToString();
+            }
 
         }
 
@@ -122,7 +125,7 @@ namespace PDF_Cutter
 
         private void comboBox_printerList_SelectedIndexChanged(object sender, EventArgs e)
         {
-            printDocument1.PrinterSettings.PrinterName = PrinterList[comboBoxPrinterList.SelectedIndex];
+            printDocument1.PrinterSettings.PrinterName = comboBoxPrinterList.SelectedItem.ToString();
             string paper = "";
             // The current paper name is remembered because GetPaperSizes rebuilds the list for the
             // new printer. A reselect is then attempted.
@@ -133,15 +136,15 @@ namespace PDF_Cutter
 
         private void comboBox_paperList_SelectedIndexChanged(object sender, EventArgs e)
         {
-            printDocument1.DefaultPageSettings.PaperSize = pkPaperSizeList[comboBoxPaperList.SelectedIndex];
+            printDocument1.DefaultPageSettings.PaperSize = pkPaperSizeList[Array.IndexOf(PaperSizeList, comboBoxPaperList.SelectedItem.ToString())];
         }
 
         private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {
             try
             {
-                int totalWidth = e.MarginBounds.Width - e.MarginBounds.X;
-                int totalHeight = e.MarginBounds.Height - e.MarginBounds.Y;
+                int totalWidth = e.MarginBounds.Width;
+                int totalHeight = e.MarginBounds.Height;
 
                 int x, y, w, h;
 
@@ -436,6 +439,7 @@ namespace PDF_Cutter
                 // The adjustments are drawn into a new bitmap, so the source bitmap is left
                 // unchanged.
                 NewGraph.DrawImage(bitmap, new System.Drawing.Rectangle(0, 0, NewImg.Width, NewImg.Height), 0, 0, NewImg.Width, NewImg.Height, GraphicsUnit.Pixel, ImgAttributes);
+                NewGraph.Dispose();
 
                 return NewImg;
             }
@@ -485,6 +489,7 @@ namespace PDF_Cutter
             Bitmap NewImg = new Bitmap(sel.Width, sel.Height);
             Graphics NewGraph = Graphics.FromImage(NewImg);
             NewGraph.DrawImage(img, new System.Drawing.Rectangle(0, 0, sel.Width, sel.Height), sel, GraphicsUnit.Pixel);
+            NewGraph.Dispose();
 
             return NewImg;
         }
@@ -589,7 +594,7 @@ namespace PDF_Cutter
             // PrinterList must be sized before GetPrinterNames fills it by index.
             PrinterList = new string[PrinterSettings.InstalledPrinters.Count];
             GetPrinterNames();
-            GetPaperSizes();
+            if (PrinterList.Length > 0) GetPaperSizes();
             LOAD();
             labelDruk.Visible = false;
         }

@@ -21,8 +21,16 @@ static class Dialog
     public static DRUKUJ Open(string file, int page, Rectangle selection = default(Rectangle), Size preview = default(Size))
     {
         DRUKUJ form = new DRUKUJ(file, selection, preview, page);
-        form.Show();
-        Until(() => form.Controls["labelDruk"].Visible == false);
+        try
+        {
+            form.Show();
+            Until(() => form.Controls["labelDruk"].Visible == false);
+        }
+        catch
+        {
+            form.Dispose();
+            throw;
+        }
         return form;
     }
 

@@ -47,6 +47,9 @@ public class JobTests
     [Fact]
     public void PrinterList_HoldsEveryPrinterAndAnotherPrinterKeepsThePaper()
     {
+        // The label printer, chosen last time, comes first in the list.
+        ADMIN.Config.WriteValue(Dialog.Section, "PrinterName", "Dymo");
+        ADMIN.Config.WriteValue(Dialog.Section, "DefaultPrinter", false);
         using (DRUKUJ form = Dialog.Open(Dialog.Pdf, 1))
         {
             ComboBox printers = Dialog.Get<ComboBox>(form, "comboBoxPrinterList");
@@ -54,13 +57,36 @@ public class JobTests
             PrintDocument document = Dialog.Field<PrintDocument>(form, "printDocument1");
             Assert.Equal(PrinterSettings.InstalledPrinters.Cast<string>().OrderBy(p => p), printers.Items.Cast<string>());
             Assert.Equal(document.PrinterSettings.PaperSizes.Count, papers.Items.Count);
+            Assert.Equal(printers.SelectedItem, document.PrinterSettings.PrinterName);
 
+            printers.SelectedItem = "PDF";
             papers.SelectedItem = "US Letter";
-            string other = printers.Items.Cast<string>().First(p => p != (string)printers.SelectedItem);
-            printers.SelectedItem = other;
-            Assert.Equal(other, document.PrinterSettings.PrinterName);
+            Assert.Equal("US Letter", document.DefaultPageSettings.PaperSize.PaperName);
+            printers.SelectedItem = "PDF2";
+            Assert.Equal("PDF2", document.PrinterSettings.PrinterName);
             Assert.Equal("US Letter", papers.SelectedItem);
         }
+
+        // With no printer installed both lists stay empty. A thread that first asks CUPS with no
+        // server to reach sees no printers.
+        Exception failed = null;
+        System.Threading.Thread noPrinters = new System.Threading.Thread(() =>
+        {
+            try
+            {
+                using (DRUKUJ form = Dialog.Open(Dialog.Pdf, 1))
+                    Assert.Empty(Dialog.Get<ComboBox>(form, "comboBoxPrinterList").Items);
+            }
+            catch (Exception ex)
+            {
+                failed = ex;
+            }
+        });
+        Environment.SetEnvironmentVariable("CUPS_SERVER", "/nonexistent");
+        noPrinters.Start();
+        noPrinters.Join();
+        Environment.SetEnvironmentVariable("CUPS_SERVER", null);
+        Assert.Null(failed);
     }
 
     [Fact]

@@ -47,9 +47,9 @@ public class RuleTests
     }
 
     [Theory]
-    [InlineData(200, 1000, true, true, 226, 10, 58, 290)]   // fitted to the height, ratio kept
-    [InlineData(100, 50, true, true, 205, 130, 100, 50)]    // never enlarged, centred both ways
-    [InlineData(100, 50, false, true, 10, 130, 100, 50)]    // centred down only
+    [InlineData(200, 1000, true, true, 230, 10, 60, 300)]   // fitted to the height, ratio kept
+    [InlineData(100, 50, true, true, 210, 135, 100, 50)]    // never enlarged, centred both ways
+    [InlineData(100, 50, false, true, 10, 135, 100, 50)]    // centred down only
     public void PrintPage_FitsWithoutEnlargingAndCentresOnTheTickedAxes(int width, int height, bool poziom, bool pion,
         int x, int y, int drawnWidth, int drawnHeight)
     {
