@@ -46,8 +46,8 @@ namespace PDF_Cutter
             InitializeComponent();
 
             file = _file;
-            selection = new Rectangle(r.X,r.Y,r.Width,r.Height);
-            selectionScaleSize = new Size(size.Width, size.Height);
+            selection = r;
+            selectionScaleSize = size;
             pdfPageNumber = _pdfPageNumber;
         }
 
@@ -460,7 +460,7 @@ namespace PDF_Cutter
                     // scaled by the width ratio alone, and it is padded by one pixel on each side
                     // first. For example, a 850 px wide preview and a 2550 px wide render give a
                     // ratio of 3, and (100,50,200,100) becomes (297,147,606,306).
-                    double ratio = 1.0*img.Width / selectionScaleSize.Width*1.0;
+                    double ratio = 1.0*img.Width / selectionScaleSize.Width;
                     sel = new Rectangle(
                         (int)((sel.X-1) * ratio),
                         (int)((sel.Y-1) * ratio),
