@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using PDF_Cutter;
 using Xunit;
 
-// One test a job of the print dialog, driven through its controls.
+// What a user does with the print dialog, driven through its controls.
 public class JobTests
 {
     [Fact]

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using PDF_Cutter;
 using Xunit;
 
-// The rules that the jobs rest on.
+// The rules under the dialog: the checks on saving, cutting, fitting, brightness, turning, settings.
 public class RuleTests
 {
     [Theory]
